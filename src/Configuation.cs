@@ -426,7 +426,8 @@ namespace UART2CAN_Utility
         //=====================================================================================================
         private void LoadModuleConfig()
         {
-            GetModuleInfoCmd(0);
+            // The read chain starts with the firmware version (step 7), which then goes on to step 0.
+            GetModuleInfoCmd(7);
         }
 
         //*****************************************************************************************
@@ -1784,8 +1785,8 @@ namespace UART2CAN_Utility
                 {
                     // The version is built as the digit at index 2 × 100 plus the two digits at
                     // 4–5. For example, '2' and "10" give 210. The thresholds elsewhere (102, 111,
-                    // 200, 210) compare against this number. It stays at its initial 210 until
-                    // this runs.
+                    // 200, 210) compare against this number. The read chain starts here, so every
+                    // later step sees the module's version.
                     FirmwareVer = (Convert.ToInt16(rString.Substring(2, 1)) * 100 + Convert.ToInt16(rString.Substring(4, 2)));
                     lbFirmwareVersion.Text += rString.Substring(2,rString.Length - 4);
                     if (FirmwareVer < 102)
@@ -2731,7 +2732,7 @@ namespace UART2CAN_Utility
                 dtMBTCmd.Columns.Add("MemoryAddrS", typeof(string));
             }
         }
-        private string AskCOMPort(string _str, string _cmd)
+        internal string AskCOMPort(string _str, string _cmd)
         {
             // Each exchange opens its own port on COMPort at 115200 8N1 and closes it before
             // returning. _spPcPort is not used here. The reply is the text before the first CR,
