@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using UART2CAN_Utility;
+using Module = UART2CAN_Utility.Stubs.Module;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace UART2CAN_Utility.Tests
+{
+    /// <summary>Drives the program's forms as a user would, by control name.</summary>
+    public static class Forms
+    {
+        private const BindingFlags Instance = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        public static ToolStripItem MenuItem(Form form, string name)
+        {
+            return form.MainMenuStrip.Items.Find(name, true).Single();
+        }
+
+        /// <summary>Raises an event through the control's own On... method, as a user's action does.</summary>
+        public static void Raise(object control, string onEvent)
+        {
+            control.GetType().GetMethod(onEvent, Instance, null, new[] { typeof(EventArgs) }, null).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        public static void Click(object control)
+        {
+            Raise(control, "OnClick");
+        }
+
+        public static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, Instance).GetValue(owner);
+        }
+
+        public static void SetField(object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, Instance).SetValue(owner, value);
+        }
+
+        public static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, Instance).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Runs action and answers the modal dialogs it opens: a message box is closed and its
+        /// text kept, a file dialog gets the next of fileNames (cancelled when none is left), any
+        /// other modal form is closed and its title kept. Returns the texts in order.
+        /// </summary>
+        public static List<string> Answer(Action action, params string[] fileNames)
+        {
+            List<string> texts = new List<string>();
+            Queue<string> names = new Queue<string>(fileNames);
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    FieldInfo text = form.GetType().GetField("msgbox_text", Instance);
+                    FieldInfo owner = form.GetType().GetField("owner", Instance);
+                    if (owner != null && owner.GetValue(form) is FileDialog)
+                    {
+                        FileDialog dialog = (FileDialog)owner.GetValue(form);
+                        if (names.Count > 0)
+                        {
+                            ((ComboBox)Field(dialog, "fileNameComboBox")).Text = names.Dequeue();
+                            Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+                        }
+                        else
+                        {
+                            Call(dialog, "OnClickCancelButton", null, EventArgs.Empty);
+                        }
+                        continue;
+                    }
+                    texts.Add(text != null ? (string)text.GetValue(form) : form.Text);
+                    form.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
+        }
+    }
+
+    /// <summary>A test with the module stand-in linked as COM1 in the current folder.</summary>
+    public abstract class ModuleTest : IDisposable
+    {
+        protected readonly Module Module;
+
+        protected ModuleTest() : this("2.10")
+        {
+        }
+
+        protected ModuleTest(string version)
+        {
+            Module = new Module(version);
+            Module.Start("COM1");
+        }
+
+        /// <summary>Opens the configuration window from the main window, as the program does.</summary>
+        protected Configuation OpenConfiguration()
+        {
+            ConverterUtility main = new ConverterUtility();
+            main.Show();
+            Forms.Click(Forms.Find<Button>(main, "btnConfiguration"));
+            return Application.OpenForms.OfType<Configuation>().Last();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                form.Dispose();
+            Module.Stop();
+        }
+    }
+}

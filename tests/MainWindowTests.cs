@@ -1,0 +1,31 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace UART2CAN_Utility.Tests
+{
+    public class MainWindowTests : ModuleTest
+    {
+        [Fact]
+        public void ConfigurationButtonOpensTheConfigurationWindowAndItsClosingShowsTheMainWindow()
+        {
+            Configuation configuration = OpenConfiguration();
+            ConverterUtility main = Application.OpenForms.OfType<ConverterUtility>().Single();
+
+            Assert.False(main.Visible);
+            Assert.Equal("Firmware Version: 2.10", Forms.Find<Label>(configuration, "lbFirmwareVersion").Text);
+            configuration.Close();
+            Assert.True(main.Visible);
+        }
+
+        [Fact]
+        public void AboutOpensItsDialog()
+        {
+            Configuation configuration = OpenConfiguration();
+
+            var texts = Forms.Answer(() => Forms.Click(Forms.MenuItem(configuration, "aboutToolStripMenuItem")));
+
+            Assert.Equal(new[] { "About" }, texts);
+        }
+    }
+}
