@@ -100,6 +100,7 @@ namespace UART2CAN_Utility
             this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.readFilterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeFilterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.gpUartSwitch = new System.Windows.Forms.GroupBox();
             this.label28 = new System.Windows.Forms.Label();
@@ -1055,7 +1056,8 @@ namespace UART2CAN_Utility
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openToolStripMenuItem,
             this.saveToolStripMenuItem,
-            this.readFilterToolStripMenuItem});
+            this.readFilterToolStripMenuItem,
+            this.writeFilterToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Size = new System.Drawing.Size(43, 20);
             this.fileToolStripMenuItem.Text = "File";
@@ -1080,6 +1082,13 @@ namespace UART2CAN_Utility
             this.readFilterToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
             this.readFilterToolStripMenuItem.Text = "Read filter...";
             this.readFilterToolStripMenuItem.Click += new System.EventHandler(this.saveCANFilterFromModuleToolStripMenuItem_Click);
+            // 
+            // writeFilterToolStripMenuItem
+            // 
+            this.writeFilterToolStripMenuItem.Name = "writeFilterToolStripMenuItem";
+            this.writeFilterToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
+            this.writeFilterToolStripMenuItem.Text = "Write filter...";
+            this.writeFilterToolStripMenuItem.Click += new System.EventHandler(this.writeFilterToolStripMenuItem_Click);
             // 
             // aboutToolStripMenuItem
             // 
@@ -1485,6 +1494,7 @@ namespace UART2CAN_Utility
         private System.Windows.Forms.Label label28;
         private System.Windows.Forms.TextBox tbDefaultTxCANID;
         private System.Windows.Forms.ToolStripMenuItem readFilterToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeFilterToolStripMenuItem;
         public System.Windows.Forms.CheckBox ckbEnCANFD;
         private System.Windows.Forms.Label label30;
         private System.Windows.Forms.Label label29;

@@ -487,9 +487,10 @@ namespace UART2CAN_Utility
                     }
                     break;
                 case 6:
-                    // Step 6 only records the step and sends nothing. The reply check below is
-                    // skipped for it, because the filter frames are checked in ConfigCANFilter.
+                    // Step 6 sends the next frame of the filter bank. The reply check below is
+                    // skipped for it, because ConfigCANFilter checks the reply of each frame.
                     _Procedure = 6;
+                    ConfigCANFilter();
                     break;
                 case 7:
                     _Procedure = 7;
@@ -883,7 +884,10 @@ namespace UART2CAN_Utility
                 if (_remainder > 0)
                     _SectionCount = (byte)(_quotient + 1);
                 else
+                {
                     _SectionCount = (byte)_quotient;
+                    _remainder = _SectorByteSize;
+                }
                 _CurrentSector = 0;            
                 returnvalue = true;
             }
@@ -1848,7 +1852,6 @@ namespace UART2CAN_Utility
                             if (_SectionCount == 1)
                             {
                                 _IsReceived = true;
-                                bw.Write(_SaveFileBinArray);
                                 bw.Close();
                                 timer1.Enabled = false;
                                 EnableAllControls();
@@ -2143,6 +2146,9 @@ namespace UART2CAN_Utility
                 case 6:
                     FillCANFilter(msg);
                     _SerialRecState = 0;
+                    // The read shares the section count with the upload, where zero means no
+                    // transfer is in progress.
+                    _SectionCount = 0;
                     break;
                 case 7:
                     FillFirmwareVersion(msg);  
@@ -2652,6 +2658,11 @@ namespace UART2CAN_Utility
         {
             About _About = new About();
             _About.ShowDialog();
+        }
+
+        private void writeFilterToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ConfigModule(6);
         }
 
         private void saveCANFilterFromModuleToolStripMenuItem_Click(object sender, EventArgs e)

@@ -23,7 +23,9 @@ namespace UART2CAN_Utility.Tests
 
         public static ToolStripItem MenuItem(Form form, string name)
         {
-            return form.MainMenuStrip.Items.Find(name, true).Single();
+            return form.MainMenuStrip.Items.Cast<ToolStripMenuItem>().ToArray()
+                .SelectMany(item => new[] { item }.Concat(item.DropDownItems.Cast<ToolStripItem>().ToArray()))
+                .Single(item => item.Name == name);
         }
 
         /// <summary>Raises an event through the control's own On... method, as a user's action does.</summary>
@@ -37,19 +39,30 @@ namespace UART2CAN_Utility.Tests
             Raise(control, "OnClick");
         }
 
+        private static T Member<T>(Type type, Func<Type, T> find) where T : MemberInfo
+        {
+            for (; type != null; type = type.BaseType)
+            {
+                T member = find(type);
+                if (member != null)
+                    return member;
+            }
+            return null;
+        }
+
         public static object Field(object owner, string name)
         {
-            return owner.GetType().GetField(name, Instance).GetValue(owner);
+            return Member(owner.GetType(), t => t.GetField(name, Instance)).GetValue(owner);
         }
 
         public static void SetField(object owner, string name, object value)
         {
-            owner.GetType().GetField(name, Instance).SetValue(owner, value);
+            Member(owner.GetType(), t => t.GetField(name, Instance)).SetValue(owner, value);
         }
 
         public static object Call(object owner, string name, params object[] args)
         {
-            return owner.GetType().GetMethod(name, Instance).Invoke(owner, args);
+            return Member(owner.GetType(), t => t.GetMethod(name, Instance)).Invoke(owner, args);
         }
 
         /// <summary>
