@@ -46,9 +46,8 @@ namespace UART2CAN_Utility
 
                 CAN1STDDGV_RowNo = 0;
 
-                // Eight columns are created, but only the first three get names and settings. The
-                // extended grid creates exactly three.
-                dataGridView1.ColumnCount = 8;
+                // Three columns, named and sized below, as in the extended grid.
+                dataGridView1.ColumnCount = 3;
                 dataGridView1.Columns[0].Name = "No";
                 dataGridView1.Columns[0].HeaderText = "No";
                 dataGridView1.Columns[1].Name = "From-CAN ID(hex)";
