@@ -67,8 +67,11 @@ namespace UART2CAN_Utility
             // A row still being edited is committed to its table before Configuation copies it.
             foreach (DataGridView dgv in new DataGridView[] { dgvMBRCmd, dgvMBRCANMapping, dgvMBTCmd })
             {
-                dgv.EndEdit();
-                BindingContext[dgv.DataSource].EndCurrentEdit();
+                if (dgv.IsCurrentRowDirty)
+                {
+                    dgv.EndEdit();
+                    BindingContext[dgv.DataSource].EndCurrentEdit();
+                }
             }
             ErrRepCANID = tbErrRepCANID.Text;
             ErrRepCANSpec = cbErrRepCANSpec.SelectedIndex;

@@ -28,6 +28,59 @@ namespace UART2CAN_Utility.Tests
                 .Single(item => item.Name == name);
         }
 
+        /// <summary>A setting control's value: a list's index, a box's check or a text.</summary>
+        public static string Value(Control form, string name)
+        {
+            Control control = Find<Control>(form, name);
+            if (control is ComboBox)
+                return ((ComboBox)control).SelectedIndex.ToString();
+            if (control is CheckBox)
+                return ((CheckBox)control).Checked.ToString();
+            return control.Text;
+        }
+
+        public static void SetValues(Control form, string[,] values)
+        {
+            for (int i = 0; i < values.GetLength(0); i++)
+            {
+                Control control = Find<Control>(form, values[i, 0]);
+                if (control is ComboBox)
+                    ((ComboBox)control).SelectedIndex = int.Parse(values[i, 1]);
+                else if (control is CheckBox)
+                    ((CheckBox)control).Checked = bool.Parse(values[i, 1]);
+                else
+                    control.Text = values[i, 1];
+            }
+        }
+
+        public static void AssertValues(Control form, string[,] values)
+        {
+            for (int i = 0; i < values.GetLength(0); i++)
+                Assert.Equal(values[i, 0] + "=" + values[i, 1], values[i, 0] + "=" + Value(form, values[i, 0]));
+        }
+
+        /// <summary>Adds specific CAN IDs as a user does: 8 digits are 29-bit, else 11-bit.</summary>
+        public static List<string> AddIds(Configuation form, params string[] ids)
+        {
+            return Answer(() =>
+            {
+                foreach (string id in ids)
+                {
+                    Find<RadioButton>(form, id.Length == 8 ? "rdb29bitID" : "rdb11bitID").Checked = true;
+                    Find<TextBox>(form, "tbSpecialCID").Text = id;
+                    Click(Find<Button>(form, "btnAddSpecialCID"));
+                }
+            });
+        }
+
+        /// <summary>The filled rows of the specific CAN ID list, as "type id".</summary>
+        public static string[] Ids(Configuation form)
+        {
+            return Find<DataGridView>(form, "dgvSpecialCIDList").Rows.Cast<DataGridViewRow>()
+                .Where(row => row.Cells[0].Value != null)
+                .Select(row => row.Cells[0].Value + " " + row.Cells[1].Value).ToArray();
+        }
+
         /// <summary>Raises an event through the control's own On... method, as a user's action does.</summary>
         public static void Raise(object control, string onEvent)
         {
