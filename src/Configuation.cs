@@ -2580,7 +2580,7 @@ namespace UART2CAN_Utility
                 _oStream.WriteLine("I-7530A-MR Specific CANID <=> Modbus Address Table");
                 _oStream.WriteLine("");
 
-                _oStream.WriteLine("Modbus RTU ID: #{0:000}", Convert.ToInt16(tbModbusAddr.Text));
+                _oStream.WriteLine("Modbus RTU ID: #{0:000}", Convert.ToInt16(tbModbusAddr.Text, 16));
                 _oStream.WriteLine("");
                 _oStream.WriteLine("Num , MBAddr(dec), MBAddr(hex), CANID(hex)");
 
