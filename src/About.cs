@@ -19,7 +19,7 @@ namespace UART2CAN_Utility
             this.lbProduct.Location = new System.Drawing.Point(20, 20);
             this.lbProduct.Name = "lbProduct";
             this.lbProduct.Size = new System.Drawing.Size(220, 40);
-            this.lbProduct.Text = "UART2CAN Utility\r\nVersion " + Application.ProductVersion;
+            this.lbProduct.Text = "UART2CAN Utility\r\nVersion " + typeof(About).Assembly.GetName().Version;
             // 
             // btnOK
             // 

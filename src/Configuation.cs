@@ -925,6 +925,11 @@ namespace UART2CAN_Utility
                         id++;
                     }
                 }
+                else
+                {
+                    // The file dialog was cancelled: nothing is sent.
+                    return;
+                }
             }
             else
             {

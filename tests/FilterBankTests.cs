@@ -35,6 +35,17 @@ namespace UART2CAN_Utility.Tests
         }
 
         [Fact]
+        public void CancellingTheFileDialogSendsNothingAndLeavesTheWindowUsable()
+        {
+            Configuation configuration = OpenConfiguration();
+
+            var texts = Forms.Answer(() => Forms.Click(Forms.MenuItem(configuration, "writeFilterToolStripMenuItem")));
+
+            Assert.Empty(texts);
+            Assert.True(Forms.Find<Button>(configuration, "btnSettingModule").Enabled);
+        }
+
+        [Fact]
         public void AOneSectionBankIsWrittenOnceAndCanBeWrittenAgainAfterARead()
         {
             Configuation configuration = OpenConfiguration();
