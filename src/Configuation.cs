@@ -724,8 +724,10 @@ namespace UART2CAN_Utility
             string msg = "$P412";
             // Both timeouts are sent as 8 hex digits each. For example, 500 gives "000001F4" and
             // 3000 gives "00000BB8". The double is cast to uint, so fractions are dropped.
-            msg += ((uint)Convert.ToDouble(tbPairCTimeout.Text)).ToString("X8");
-            msg += ((uint)Convert.ToDouble(tbPairUTimeout.Text)).ToString("X8");
+            // In Uart Switch mode the switch timeout boxes are sent, as File > Save writes them.
+            bool uartSwitch = cbCommunicationMode.SelectedIndex == 4;
+            msg += ((uint)Convert.ToDouble((uartSwitch ? tbSwitchCTimeout : tbPairCTimeout).Text)).ToString("X8");
+            msg += ((uint)Convert.ToDouble((uartSwitch ? tbSwitchUTimeout : tbPairUTimeout).Text)).ToString("X8");
             msg += CommonFunction.CalculateChecksum(msg).ToString("X2");
             msg += '\r';
             return msg;
@@ -1182,6 +1184,13 @@ namespace UART2CAN_Utility
                             _MBMasterConfig.dtMBRCANMapping = dtMBRCANMapping;
                             _MBMasterConfig.dtMBTCmd = dtMBTCmd;
                             _MBMasterConfig.COMPort = COMPort;
+                            _MBMasterConfig.ErrRepCANID = ErrRepCANID;
+                            _MBMasterConfig.ErrRepCANSpec = ErrRepCANSpec;
+                            _MBMasterConfig.EnableRepErr = EnableRepErr;
+                            _MBMasterConfig.IsPassively = IsPassively;
+                            _MBMasterConfig.SlaveRepTimeout = SlaveRepTimeout;
+                            _MBMasterConfig.CAN_RepInv = CAN_RepInv;
+                            _MBMasterConfig.GroupNum = MBGroupNum;
                             // The window receives the CAN command string built from the current
                             // controls, with the mode field already set to Modbus Master.
                             _MBMasterConfig._ModeChange = ConfigCAN();
@@ -1193,6 +1202,7 @@ namespace UART2CAN_Utility
                         }
                         else
                         {
+                            cbCommunicationMode.SelectedIndex = 0;
                             MessageBox.Show("This firmaware version can not support this function!");
                         }
                     }

@@ -110,6 +110,18 @@ namespace UART2CAN_Utility.Tests
         }
 
         [Fact]
+        public void UartSwitchSendsItsOwnTimeouts()
+        {
+            Configuation configuration = OpenConfiguration();
+            string[,] uartSwitch = { { "cbCommunicationMode", "4" }, { "tbSwitchCTimeout", "600" }, { "tbSwitchUTimeout", "2500" } };
+            Forms.SetValues(configuration, uartSwitch);
+
+            Assert.Equal(new[] { SettingOK }, Click(configuration, "btnSettingModule"));
+            Assert.Contains("00000258" + "000009C4", Module.Answer("#P4"));
+            Forms.AssertValues(Reopen(configuration), uartSwitch);
+        }
+
+        [Fact]
         public void ModbusMasterOpensItsWindowWhichSetsTheModeAndKeepsItsRows()
         {
             Configuation configuration = OpenConfiguration();
@@ -120,11 +132,15 @@ namespace UART2CAN_Utility.Tests
             Assert.Equal(new[] { SettingOK }, Click(master, "btnSetting"));
             Assert.Equal('3', Module.Answer("#P1")[29]);
             ((DataTable)Forms.Find<DataGridView>(master, "dgvMBRCANMapping").DataSource).Rows.Add("123", "8", "0");
+            string[,] settings = { { "tbErrRepCANID", "2A0" }, { "cbErrRepCANSpec", "1" }, { "ckbEnableRepErr", "True" },
+                { "ckbIsPassively", "True" }, { "nudSlaveRepTimeout", "250" }, { "nudCANRepInv", "5" }, { "nudGroupNum", "3" } };
+            Forms.SetValues(master, settings);
             master.Close();
             mode.SelectedIndex = 0;
             mode.SelectedIndex = 3;
 
             master = Application.OpenForms.OfType<MBMasterConfig>().Single();
+            Forms.AssertValues(master, settings);
             DataTable mapping = (DataTable)Forms.Find<DataGridView>(master, "dgvMBRCANMapping").DataSource;
             Assert.Equal(new object[] { "123", "8", "0" }, mapping.Rows.Cast<DataRow>().Single().ItemArray);
         }
@@ -148,6 +164,7 @@ namespace UART2CAN_Utility.Tests
             Assert.Equal(0, mode.SelectedIndex);
             Assert.Equal(new[] { ConfigurationTests.NotSupported }, Forms.Answer(() => mode.SelectedIndex = 3));
             Assert.Empty(Application.OpenForms.OfType<MBMasterConfig>());
+            Assert.Equal(0, mode.SelectedIndex);
             Assert.Equal(new[] { ConfigurationTests.SettingOK }, Forms.Answer(() => Forms.Click(Forms.Find<Button>(configuration, "btnSettingModule"))));
             Assert.StartsWith("05121", Module.Answer("#U"));
         }

@@ -48,6 +48,8 @@ namespace UART2CAN_Utility.Tests
                     ((ComboBox)control).SelectedIndex = int.Parse(values[i, 1]);
                 else if (control is CheckBox)
                     ((CheckBox)control).Checked = bool.Parse(values[i, 1]);
+                else if (control is NumericUpDown) // Mono takes a typed text as the value only on leaving the box.
+                    ((NumericUpDown)control).Value = decimal.Parse(values[i, 1]);
                 else
                     control.Text = values[i, 1];
             }

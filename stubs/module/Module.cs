@@ -1,7 +1,7 @@
 // Stand-in for the UART-to-CAN converter module, a device that is not rebuilt here. It opens a
 // pseudo-terminal, links its slave side under a name (COM1 in the current folder by default:
-// under Mono a port name is a path) and answers the commands of shared/module-protocol.md,
-// keeping what a set command stores for the matching get.
+// under Mono a port name is a path) and answers the commands that src/Configuation.cs and
+// src/Filterconfig.cs send, keeping what a set command stores for the matching get.
 // Usage: mono module.exe [link name, default COM1] [firmware version, default 2.10]
 using System;
 using System.Collections.Generic;
