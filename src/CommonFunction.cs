@@ -137,9 +137,8 @@ namespace UART2CAN_Utility
 
         public static void TBKeyPress_HexNum(System.Object sender, KeyPressEventArgs e)
         {
-            // The minus sign is allowed alongside hex digits, so a later hex parse may still meet
-            // text it cannot read.
-            if ("1234567890ABCDEFabcdef-".IndexOf(e.KeyChar) == -1)
+            // Only hex digits are allowed, so the hex parses of these boxes can read what is typed.
+            if ("1234567890ABCDEFabcdef".IndexOf(e.KeyChar) == -1)
             { 
                 // Character 8 is Backspace; it stays allowed so the user can still erase input.
                 if (e.KeyChar != (char)8)

@@ -1554,9 +1554,12 @@ namespace UART2CAN_Utility
         private void FillCOMPort(string rString)
         {
             int countR = rString.Length;
+            if (countR < 2)
+                return;
             int intTemp;
             // Every Fill method checks the same way. The checksum is computed over all but the
-            // last two characters and compared digit by digit with those two. On a mismatch the
+            // last two characters and compared digit by digit with those two. On a mismatch, or
+            // an empty reply when the module does not answer or the port cannot be opened, the
             // controls keep their previous values.
             string sTempStr = CommonFunction.CalculateChecksum(rString.ToCharArray(0, countR - 2)).ToString("X2");
             if ((sTempStr[0].ToString() == rString[countR - 2].ToString()) && (sTempStr[1].ToString() == rString[countR - 1].ToString()))
@@ -1599,6 +1602,8 @@ namespace UART2CAN_Utility
         private void FillCAN(string rString)
         {
             int countR = rString.Length;
+            if (countR < 2)
+                return;
             string sTempStr = CommonFunction.CalculateChecksum(rString.ToCharArray(0, countR - 2)).ToString("X2");
             if ((sTempStr[0].ToString() == rString[countR - 2].ToString()) && (sTempStr[1].ToString() == rString[countR - 1].ToString()))
             {
@@ -1693,6 +1698,8 @@ namespace UART2CAN_Utility
         private void FillCANBaud(string rString)
         {
             int countR = rString.Length;
+            if (countR < 2)
+                return;
             string sTempStr = CommonFunction.CalculateChecksum(rString.ToCharArray(0, countR - 2)).ToString("X2");
             if ((sTempStr[0].ToString() == rString[countR - 2].ToString()) && (sTempStr[1].ToString() == rString[countR - 1].ToString()))
             {
@@ -1708,6 +1715,8 @@ namespace UART2CAN_Utility
         private void FillCANBaud_N(string rString)
         {
             int countR = rString.Length;
+            if (countR < 2)
+                return;
             string sTempStr = CommonFunction.CalculateChecksum(rString.ToCharArray(0, countR - 2)).ToString("X2");
             if ((sTempStr[0].ToString() == rString[countR - 2].ToString()) && (sTempStr[1].ToString() == rString[countR - 1].ToString()))
             {
@@ -1722,6 +1731,8 @@ namespace UART2CAN_Utility
         private void FillCANFDBaud(string rString)
         {
             int countR = rString.Length;
+            if (countR < 2)
+                return;
             string sTempStr = CommonFunction.CalculateChecksum(rString.ToCharArray(0, countR - 2)).ToString("X2");
             if ((sTempStr[0].ToString() == rString[countR - 2].ToString()) && (sTempStr[1].ToString() == rString[countR - 1].ToString()))
             {
@@ -1736,6 +1747,8 @@ namespace UART2CAN_Utility
         private void FillCANSP(string rString)
         {
             int countR = rString.Length;
+            if (countR < 2)
+                return;
             string sTempStr = CommonFunction.CalculateChecksum(rString.ToCharArray(0, countR - 2)).ToString("X2");
             if ((sTempStr[0].ToString() == rString[countR - 2].ToString()) && (sTempStr[1].ToString() == rString[countR - 1].ToString()))
             {
@@ -1761,6 +1774,8 @@ namespace UART2CAN_Utility
         private void FillModbus(string rString)
         {
             int countR = rString.Length;
+            if (countR < 2)
+                return;
             string sTempStr = CommonFunction.CalculateChecksum(rString.ToCharArray(0, countR - 2)).ToString("X2");
             if ((sTempStr[0].ToString() == rString[countR - 2].ToString()) && (sTempStr[1].ToString() == rString[countR - 1].ToString()))
             {
@@ -1775,6 +1790,8 @@ namespace UART2CAN_Utility
         private void FillPairNoneTimeout(string rString)
         {
             int countR = rString.Length;
+            if (countR < 2)
+                return;
             string sTempStr = CommonFunction.CalculateChecksum(rString.ToCharArray(0, countR - 2)).ToString("X2");
             UInt32 _value;
             if ((sTempStr[0].ToString() == rString[countR - 2].ToString()) && (sTempStr[1].ToString() == rString[countR - 1].ToString()))
@@ -1797,6 +1814,8 @@ namespace UART2CAN_Utility
         {
             string sTempStr = "";
             int countR = rString.Length;
+            if (countR < 2)
+                return;
             sTempStr = CommonFunction.CalculateChecksum(rString.ToCharArray(0, countR - 2)).ToString("X2");
             if ((sTempStr[0].ToString() == rString[countR - 2].ToString()) && (sTempStr[1].ToString() == rString[countR - 1].ToString()))
             {
@@ -1902,9 +1921,11 @@ namespace UART2CAN_Utility
                                 bw.Write(_SaveFileBinArray);
                                 bw.Close();
                                 EnableAllControls();
+                                timer1.Enabled = false;
                             }
+                            // A closing record that does not match is left to the timeout,
+                            // which closes the file.
                             _IsReceived = true;
-                            timer1.Enabled = false;
                             break;
                         default:
                             _IsReceived = true;
@@ -1917,6 +1938,8 @@ namespace UART2CAN_Utility
         private void FillUartSwitch(string rString)
         {
             int countR = rString.Length;
+            if (countR < 2)
+                return;
             string sTempStr = CommonFunction.CalculateChecksum(rString.ToCharArray(0, countR - 2)).ToString("X2");
             if ((sTempStr[0].ToString() == rString[countR - 2].ToString()) && (sTempStr[1].ToString() == rString[countR - 1].ToString()))
             {
@@ -1961,7 +1984,7 @@ namespace UART2CAN_Utility
             UInt64 _value = 0;
             int _command_position = 0;
             // A single hex digit gives the ID count here, so this format can list at most 15
-            // entries. The checksum position is derived from that count.
+            // entries, from index 1. The checksum position is derived from that count.
             int _canIDtype = int.Parse(rString.Substring(0, 1), System.Globalization.NumberStyles.HexNumber);
             int _Checksum_position = _canIDtype * 8 + 1;
             string _CheckSum = CommonFunction.CalculateChecksum(rString.ToCharArray(0, _Checksum_position)).ToString("X2");
@@ -1970,7 +1993,7 @@ namespace UART2CAN_Utility
                 _sCIDcount = 0;
                 for (int i = 0; i < _canIDtype; i++)
                 {
-                    _command_position = 2 + i * 8;
+                    _command_position = 1 + i * 8;
                     if (rString[_command_position] == '0')
                     {
                         _rowValue[0] = "11-bit";
@@ -2623,6 +2646,7 @@ namespace UART2CAN_Utility
             {
                 timer1.Enabled = false;
                 _TimeCounter = 0;
+                bw.Close();
                 MessageBox.Show("Timeout!!!", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 EnableAllControls();
@@ -2810,6 +2834,7 @@ namespace UART2CAN_Utility
                     // Exceptions are only written to the console, so the caller sees the same
                     // empty string as for a timeout.
                     Console.WriteLine(ex.Message.ToString());
+                    _spPcPort.Close();
                 }
             }
             return string.Empty;
@@ -2833,12 +2858,12 @@ namespace UART2CAN_Utility
                     _spPcPort.Write(_cmd);
                     Thread.Sleep(10);
                     string _data = string.Empty;
-                    // This reads for a fixed 200 polls and keeps every character, CRs included.
-                    // All filter records therefore come back in one string for FillCANFilter to
-                    // split.
+                    // This reads for a fixed 200 polls and keeps every character, CRs included,
+                    // taking all that has arrived at each poll. All filter records therefore come
+                    // back in one string for FillCANFilter to split.
                     for (int i = 0; i < 200; i++)
                     {
-                        if (_spPcPort.BytesToRead > 0)
+                        while (_spPcPort.BytesToRead > 0)
                         {
                             int data = _spPcPort.ReadChar();
                             _data += Convert.ToString((char)data);                            
@@ -2854,6 +2879,7 @@ namespace UART2CAN_Utility
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message.ToString());
+                    _spPcPort.Close();
                 }
             }
             return string.Empty;
@@ -2945,6 +2971,7 @@ namespace UART2CAN_Utility
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message.ToString());
+                    _spPcPort.Close();
                 }
             }
             return _rString;
@@ -2991,12 +3018,16 @@ namespace UART2CAN_Utility
             // rectangle here.
             SolidBrush _sb = new SolidBrush(SystemColors.ActiveCaption);
             StringFormat _sf = new StringFormat();
+            Font _font = new Font("Times New Roman", 10);
             _sf.Alignment = StringAlignment.Center;
             for (int i = 0; i < tabControl1.TabPages.Count; i++)
             {
                 Rectangle _re = tabControl1.GetTabRect(i);
-                e.Graphics.DrawString(tabControl1.TabPages[i].Text, new Font("Times New Roman",10), _sb, _re, _sf);
+                e.Graphics.DrawString(tabControl1.TabPages[i].Text, _font, _sb, _re, _sf);
             }
+            _font.Dispose();
+            _sf.Dispose();
+            _sb.Dispose();
         }
 
         private void cbUartIDlength_SelectedIndexChanged(object sender, EventArgs e)

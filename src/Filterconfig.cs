@@ -339,8 +339,8 @@ namespace UART2CAN_Utility
         {
             char key = e.KeyChar;
 
-            // Lets through backspace (8), hex digits in either case and the comma. All other keys
-            // are dropped. Pasted text does not go through this check.
+            // Lets through backspace (8) and hex digits in either case. All other keys are
+            // dropped. Pasted text does not go through this check.
             if (key != 8)
             {
                 if ((key > 'f') || (key < 'a'))
@@ -349,10 +349,7 @@ namespace UART2CAN_Utility
                     {
                         if ((key < '0') || (key > '9'))
                         {
-                            if (key != ',')
-                            {
-                                e.Handled = true;
-                            }
+                            e.Handled = true;
                         }
                     }
                 }
@@ -376,10 +373,9 @@ namespace UART2CAN_Utility
             UInt32 Start;
             UInt32 End;
 
-            // Convert throws on empty text, so leaving the box empty raises an exception from this
-            // event.
-            Start = Convert.ToUInt32(txtStartSTDID_P1.Text, 16);
-            End = Convert.ToUInt32(txtEndSTDID_P1.Text, 16);
+            // The leading zero makes an empty box read as 0, and it is padded below.
+            Start = Convert.ToUInt32("0" + txtStartSTDID_P1.Text, 16);
+            End = Convert.ToUInt32("0" + txtEndSTDID_P1.Text, 16);
 
             // 0x7FF (2047) is the largest 11-bit standard ID. Values above it are clamped. If the
             // start is greater than the end, the end is widened to the maximum rather than the
@@ -402,8 +398,8 @@ namespace UART2CAN_Utility
             UInt32 Start;
             UInt32 End;
 
-            Start = Convert.ToUInt32(txtStartSTDID_P1.Text, 16);
-            End = Convert.ToUInt32(txtEndSTDID_P1.Text, 16);
+            Start = Convert.ToUInt32("0" + txtStartSTDID_P1.Text, 16);
+            End = Convert.ToUInt32("0" + txtEndSTDID_P1.Text, 16);
 
             if (End > 2047)
             {
@@ -437,8 +433,8 @@ namespace UART2CAN_Utility
             UInt32 Start;
             UInt32 End;
 
-            Start = Convert.ToUInt32(txtStartEXTID_P1.Text, 16);
-            End = Convert.ToUInt32(txtEndEXTID_P1.Text, 16);
+            Start = Convert.ToUInt32("0" + txtStartEXTID_P1.Text, 16);
+            End = Convert.ToUInt32("0" + txtEndEXTID_P1.Text, 16);
 
             // 0x1FFFFFFF is the largest 29-bit extended ID.
             if (Start > 0x1FFFFFFF)
@@ -458,8 +454,8 @@ namespace UART2CAN_Utility
             UInt32 Start;
             UInt32 End;
 
-            Start = Convert.ToUInt32(txtStartEXTID_P1.Text, 16);
-            End = Convert.ToUInt32(txtEndEXTID_P1.Text, 16);
+            Start = Convert.ToUInt32("0" + txtStartEXTID_P1.Text, 16);
+            End = Convert.ToUInt32("0" + txtEndEXTID_P1.Text, 16);
 
             if (End > 0x1FFFFFFF)
             {
@@ -1059,6 +1055,7 @@ namespace UART2CAN_Utility
                     // Errors are only written to the console, so the caller sees an empty reply
                     // and cannot tell a missing device from a rejected command.
                     Console.WriteLine(ex.Message.ToString());
+                    COMPort.Close();
                 }
             }
             return string.Empty;
@@ -1163,6 +1160,7 @@ namespace UART2CAN_Utility
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message.ToString());
+                    COMPort.Close();
                 }
             }
             return message;
@@ -1366,6 +1364,12 @@ namespace UART2CAN_Utility
                 // or "*" line sits at a packet index p and fills entries p*10 onward, which
                 // assumes the lines arrive in order.
                 rsp_str = AskCOMPortReturnArray(COMPort, "#P60\r", out rsp_count);
+                if (rsp_count == 0)
+                {
+                    // An error reply, no reply or a failed port leaves the list as it is.
+                    MessageBox.Show("Getting Failed!!!", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 for (int packet = 0; packet < rsp_count; packet++)
                 {
@@ -1468,6 +1472,12 @@ namespace UART2CAN_Utility
 
                 #region Send Get List Command
                 rsp_str = AskCOMPortReturnArray(COMPort, "#P61\r", out rsp_count);
+                if (rsp_count == 0)
+                {
+                    // An error reply, no reply or a failed port leaves the list as it is.
+                    MessageBox.Show("Getting Failed!!!", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 for (int packet = 0; packet < rsp_count; packet++)
                 {

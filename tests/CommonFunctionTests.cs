@@ -32,6 +32,10 @@ namespace UART2CAN_Utility.Tests
                 new[] { "123", "FFFFFFFF", "" }.Select(t => Validated(CommonFunction.TBValidated_Text_8_0_limit, t)));
             Assert.Equal(new[] { "0F", "00", "ABC" },
                 new[] { "f", "", "abc" }.Select(t => Validated(CommonFunction.TBValidated_Text_2_0, t)));
+            // A minus sign, which the hex parses cannot read, is not typed into an ID box.
+            KeyPressEventArgs minus = new KeyPressEventArgs('-');
+            CommonFunction.TBKeyPress_HexNum(null, minus);
+            Assert.True(minus.Handled);
         }
 
         [Fact]

@@ -27,7 +27,8 @@ namespace UART2CAN_Utility.Tests
         public void WriteFilterUploadsASeveralSectionBankAndReadFilterGivesItBack()
         {
             Configuation configuration = OpenConfiguration();
-            string bank = BankFile(45);
+            // Six sections, the last of 5 bytes: more records than 200 characters hold.
+            string bank = BankFile(105);
 
             var texts = Forms.Answer(() => Forms.Click(Forms.MenuItem(configuration, "writeFilterToolStripMenuItem")), bank);
 

@@ -81,6 +81,12 @@ namespace UART2CAN_Utility.Tests
             end.Text = "4";
             Forms.Raise(end, "OnLeave");
             Assert.Equal(new[] { "000", "004" }, new[] { start.Text, end.Text });
+            end.Text = "";
+            Forms.Raise(end, "OnLeave");
+            Assert.Equal("000", end.Text);
+            KeyPressEventArgs comma = new KeyPressEventArgs(',');
+            Forms.Call(start, "OnKeyPress", comma);
+            Assert.True(comma.Handled);
 
             TextBox extStart = Forms.Find<TextBox>(window, "txtStartEXTID_P1"), extEnd = Forms.Find<TextBox>(window, "txtEndEXTID_P1");
             extEnd.Text = "FFFFFFFF";
@@ -125,6 +131,21 @@ namespace UART2CAN_Utility.Tests
             Click("btnGetlistID_P1");
             ShowTab(true);
             Click("btnGetlistID_P1");
+            Assert.Equal(standard, Rows(false));
+            Assert.Equal(extended, Rows(true));
+
+            // The module unplugged: Get says so and keeps the lists.
+            File.Move("COM1", "COM1.away");
+            try
+            {
+                Assert.Equal(new[] { "Getting Failed!!!" }, Click("btnGetlistID_P1"));
+                ShowTab(false);
+                Assert.Equal(new[] { "Getting Failed!!!" }, Click("btnGetlistID_P1"));
+            }
+            finally
+            {
+                File.Move("COM1.away", "COM1");
+            }
             Assert.Equal(standard, Rows(false));
             Assert.Equal(extended, Rows(true));
         }

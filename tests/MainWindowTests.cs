@@ -16,6 +16,12 @@ namespace UART2CAN_Utility.Tests
             Assert.Equal("Firmware Version: 2.10", Forms.Find<Label>(configuration, "lbFirmwareVersion").Text);
             configuration.Close();
             Assert.True(main.Visible);
+
+            // No module on the port: the window still opens, with its own values.
+            Forms.Find<ComboBox>(main, "cbPortName").Text = "COM9";
+            Forms.Click(Forms.Find<Button>(main, "btnConfiguration"));
+            configuration = Application.OpenForms.OfType<Configuation>().Single();
+            Assert.Equal("Firmware Version: ", Forms.Find<Label>(configuration, "lbFirmwareVersion").Text);
         }
 
         [Fact]
