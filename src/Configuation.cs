@@ -221,7 +221,7 @@ namespace UART2CAN_Utility
             this.timer1.Interval = 100;
             _TimeCounter = 0;
             // 2000 ms / 100 ms gives 20 ticks of silence before the timeout message.
-            _TimeOut = (int)2000/timer1.Interval;//2s time out.
+            _TimeOut = 2000/timer1.Interval;//2s time out.
         }
 
         //===========================================================================================
@@ -2833,7 +2833,7 @@ namespace UART2CAN_Utility
                 {
                     // Exceptions are only written to the console, so the caller sees the same
                     // empty string as for a timeout.
-                    Console.WriteLine(ex.Message.ToString());
+                    Console.WriteLine(ex.Message);
                     _spPcPort.Close();
                 }
             }
@@ -2878,7 +2878,7 @@ namespace UART2CAN_Utility
                 }
                 catch (Exception ex)
                 {
-                    Console.WriteLine(ex.Message.ToString());
+                    Console.WriteLine(ex.Message);
                     _spPcPort.Close();
                 }
             }
@@ -2970,7 +2970,7 @@ namespace UART2CAN_Utility
                 }
                 catch (Exception ex)
                 {
-                    Console.WriteLine(ex.Message.ToString());
+                    Console.WriteLine(ex.Message);
                     _spPcPort.Close();
                 }
             }

@@ -550,7 +550,7 @@ namespace UART2CAN_Utility
             }
             else
             {
-                MessageBox.Show(string.Format("Maximum support {0} CAN standard IDs.", (UInt16)DGVListSTDSuppMaxRowCount), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format("Maximum support {0} CAN standard IDs.", DGVListSTDSuppMaxRowCount), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -621,7 +621,7 @@ namespace UART2CAN_Utility
             }
             else
             {
-                MessageBox.Show(string.Format("Maximum support {0} CAN extended IDs.", (UInt16)DGVListEXTSuppMaxRowCount), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format("Maximum support {0} CAN extended IDs.", DGVListEXTSuppMaxRowCount), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -869,7 +869,7 @@ namespace UART2CAN_Utility
                         // rejected before any list is cleared.
                         if (value != Filterconfig.Global.DeviceName + "_CANID_Filter")
                         {
-                            throw new Exception(string.Format("Illegal can id filter file"));
+                            throw new Exception("Illegal can id filter file");
                         }
                         #endregion
                         #region Load STD ID List
@@ -1022,7 +1022,7 @@ namespace UART2CAN_Utility
                         //1.1 Get all data from Serial Port.
                         if (COMPort.BytesToRead > 0)
                         {
-                            int nRead = (int)COMPort.ReadChar();
+                            int nRead = COMPort.ReadChar();
                             // A carriage return ends the reply. A line feed, if one arrives, would
                             // become part of the next read, but the input buffer is discarded
                             // right after this.
@@ -1054,7 +1054,7 @@ namespace UART2CAN_Utility
                 {
                     // Errors are only written to the console, so the caller sees an empty reply
                     // and cannot tell a missing device from a rejected command.
-                    Console.WriteLine(ex.Message.ToString());
+                    Console.WriteLine(ex.Message);
                     COMPort.Close();
                 }
             }
@@ -1096,7 +1096,7 @@ namespace UART2CAN_Utility
                         //1.1 Get all data from Serial Port.
                         if (COMPort.BytesToRead > 0)
                         {
-                            int nRead = (int)COMPort.ReadChar();
+                            int nRead = COMPort.ReadChar();
                             if (nRead == 0x0D)//(13=CR, 10=LF)
                             {
                                 message[Cnt] = temp;
@@ -1159,7 +1159,7 @@ namespace UART2CAN_Utility
                 //Error proc in port process.
                 catch (Exception ex)
                 {
-                    Console.WriteLine(ex.Message.ToString());
+                    Console.WriteLine(ex.Message);
                     COMPort.Close();
                 }
             }
@@ -1236,8 +1236,8 @@ namespace UART2CAN_Utility
                         rsp_str = string.Empty;
                     }
 
-                    snd_data += "0" + CAN1STDFrame[i].str_canid_start.ToString() +
-                                "0" + CAN1STDFrame[i].str_canid_end.ToString();
+                    snd_data += "0" + CAN1STDFrame[i].str_canid_start +
+                                "0" + CAN1STDFrame[i].str_canid_end;
                     Thread.Sleep(0);
                 }
 
@@ -1310,8 +1310,8 @@ namespace UART2CAN_Utility
                     // The stored hex strings are sent exactly as they are. They must already be 8
                     // digits long, which the Leave handlers and the load paths ensure through
                     // PadLeft.
-                    snd_data += CAN1EXTFrame[i].str_canid_start.ToString() +
-                                CAN1EXTFrame[i].str_canid_end.ToString();
+                    snd_data += CAN1EXTFrame[i].str_canid_start +
+                                CAN1EXTFrame[i].str_canid_end;
                     Thread.Sleep(0);
                 }
 
