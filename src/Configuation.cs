@@ -811,8 +811,7 @@ namespace UART2CAN_Utility
             // The rate is entered in kbps and sent in bps as 5 hex digits. For example, 83.333
             // gives 83333 = "14585". The cast truncates, so digits past three decimals are
             // dropped. The largest value that fits is 0xFFFFF = 1048575 bps.
-            Int32 temp = (Int32)(Convert.ToDouble(this.tbCANBaudrate.Text) * 1000.0);
-            msg += (temp).ToString("X5");
+            msg += ((Int32)(Convert.ToDouble(this.tbCANBaudrate.Text) * 1000.0)).ToString("X5");
             msg += CommonFunction.CalculateChecksum(msg).ToString("X2");
             msg += '\r';
             return msg;
@@ -1756,12 +1755,10 @@ namespace UART2CAN_Utility
                 {
                     int _temp = Int32.Parse(rString.Substring(2, 3), System.Globalization.NumberStyles.HexNumber);
                     int _tempdata = Int32.Parse(rString.Substring(5, 3), System.Globalization.NumberStyles.HexNumber);
-                    double _temp1 = _temp;
-                    double _tempdata1 = _tempdata;
                     // Tenths of a percent are turned back into a one-decimal percentage. For
                     // example, "36B" gives 87.5.
-                    tbCANSP.Text = (Convert.ToSingle(_temp1) / 10).ToString("F1");
-                    tbCANDataSP.Text = (Convert.ToSingle(_tempdata1) / 10).ToString("F1");
+                    tbCANSP.Text = (Convert.ToSingle(_temp) / 10).ToString("F1");
+                    tbCANDataSP.Text = (Convert.ToSingle(_tempdata) / 10).ToString("F1");
                 }
             }
               
