@@ -1840,7 +1840,7 @@ namespace UART2CAN_Utility
 
         private void FillCANFilter(string rString)
         {
-            byte[] _SaveFileBinArray = new byte[20];          
+            byte[] _SaveFileBinArray = new byte[_SectorByteSize];          
             string _tempCheckSum = "";
             int i = 0;
             string[] _rString;
@@ -1872,7 +1872,7 @@ namespace UART2CAN_Utility
                             }
                             else
                             {
-                                i = 20;
+                                i = _SectorByteSize;
                             }
                             for (int j = 0, y = 3; j < i; j++)
                             {
@@ -1895,7 +1895,7 @@ namespace UART2CAN_Utility
                             // skipped, but the count still advances.
                             if (_rString[k].Length == 45 && _CurrentSector == Byte.Parse(_rString[k].Substring(1, 2), System.Globalization.NumberStyles.HexNumber))
                             {
-                                for (int j = 0, y = 3; j < 20; j++)
+                                for (int j = 0, y = 3; j < _SectorByteSize; j++)
                                 {
                                     _SaveFileBinArray[j] = Byte.Parse(_rString[k].Substring(y, 2), System.Globalization.NumberStyles.HexNumber);
                                     y += 2;
