@@ -1982,13 +1982,13 @@ namespace UART2CAN_Utility
             int _command_position = 0;
             // A single hex digit gives the ID count here, so this format can list at most 15
             // entries, from index 1. The checksum position is derived from that count.
-            int _canIDtype = int.Parse(rString.Substring(0, 1), System.Globalization.NumberStyles.HexNumber);
-            int _Checksum_position = _canIDtype * 8 + 1;
+            int _canIDcount = int.Parse(rString.Substring(0, 1), System.Globalization.NumberStyles.HexNumber);
+            int _Checksum_position = _canIDcount * 8 + 1;
             string _CheckSum = CommonFunction.CalculateChecksum(rString.ToCharArray(0, _Checksum_position)).ToString("X2");
             if (_CheckSum[0] == rString[_Checksum_position] && _CheckSum[1] == rString[_Checksum_position + 1])
             {
                 _sCIDcount = 0;
-                for (int i = 0; i < _canIDtype; i++)
+                for (int i = 0; i < _canIDcount; i++)
                 {
                     _command_position = 1 + i * 8;
                     if (rString[_command_position] == '0')
@@ -2020,13 +2020,13 @@ namespace UART2CAN_Utility
 
             // Two hex digits give the ID count, up to 255 entries. The checksum follows the last
             // 8-character entry, at index count × 8 + 2.
-            int _canIDtype = int.Parse(rString.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
-            int _Checksum_position = _canIDtype * 8 + 2;
+            int _canIDcount = int.Parse(rString.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
+            int _Checksum_position = _canIDcount * 8 + 2;
             string _CheckSum = CommonFunction.CalculateChecksum(rString.ToCharArray(0, _Checksum_position)).ToString("X2");
             if (_CheckSum[0] == rString[_Checksum_position] && _CheckSum[1] == rString[_Checksum_position + 1])
             {
                 _sCIDcount = 0;
-                for (int i = 0; i < _canIDtype; i++)
+                for (int i = 0; i < _canIDcount; i++)
                 {
                     _command_position = 2 + i * 8;
                     // A first digit of '0' means an 11-bit entry, and only its last three

@@ -1192,16 +1192,16 @@ namespace UART2CAN_Utility
             string sChkSUM = string.Empty;
             string rsp_str = string.Empty;
             int Cnt = 0;
-            int iRemain;
+            int iPacketCount;
 
             if (tabctlCANIDlist_P1.SelectedTab == tabctlCANIDlist_P1.TabPages["tabPageSTD_P1"])
             {
-                // iRemain is the number of 10-entry packets, rounded up. For example, 10 entries
-                // give 1 and 11 give 2. It is compared with 1 later to choose a single-packet
-                // header.
-                iRemain = (int)(CAN1STDDGV_RowNo / 10);
+                // iPacketCount is the number of 10-entry packets, rounded up. For example, 10
+                // entries give 1 and 11 give 2. It is compared with 1 later to choose a
+                // single-packet header.
+                iPacketCount = (int)(CAN1STDDGV_RowNo / 10);
                 if ((CAN1STDDGV_RowNo % 10) > 0)
-                    iRemain++;
+                    iPacketCount++;
 
                 for (int i = 0; i < CAN1STDDGV_RowNo; i++)
                 {
@@ -1215,8 +1215,8 @@ namespace UART2CAN_Utility
                         {
                             // The first packet of a multi-packet set carries the packet count in
                             // hex, then "00", then the total entry count. For example, 25 entries
-                            // give iRemain 3 and a header of "$P6@030019".
-                            sCMD = "$P6@" + iRemain.ToString("X2") + "00" + CAN1STDDGV_RowNo.ToString("X2");
+                            // give iPacketCount 3 and a header of "$P6@030019".
+                            sCMD = "$P6@" + iPacketCount.ToString("X2") + "00" + CAN1STDDGV_RowNo.ToString("X2");
                         }
                         else
                         {
@@ -1246,7 +1246,7 @@ namespace UART2CAN_Utility
                     // When everything fits in one packet, the "@" header is used with a packet
                     // count of 01. Otherwise the last packet is marked with "*" and its sequence
                     // number.
-                    if (iRemain == 1)
+                    if (iPacketCount == 1)
                     {
                         sCMD = "$P6@0100" + CAN1STDDGV_RowNo.ToString("X2");
                     }
@@ -1281,9 +1281,9 @@ namespace UART2CAN_Utility
             }
             else if (tabctlCANIDlist_P1.SelectedTab == tabctlCANIDlist_P1.TabPages["tabPageEXT_P1"])
             {
-                iRemain = (int)(CAN1EXTDGV_RowNo / 10);
+                iPacketCount = (int)(CAN1EXTDGV_RowNo / 10);
                 if ((CAN1EXTDGV_RowNo % 10) > 0)
-                    iRemain++;
+                    iPacketCount++;
                 for (int i = 0; i < CAN1EXTDGV_RowNo; i++)
                 {
                     // Extended entries are 16 characters (two 8-digit IDs with no padding), so the
@@ -1294,7 +1294,7 @@ namespace UART2CAN_Utility
                         {
                             // The extended headers add an "e" after the marker, and the first
                             // header uses "01" where the standard header uses "00".
-                            sCMD = "$P6@e" + iRemain.ToString("X2") + "01" + CAN1EXTDGV_RowNo.ToString("X2");
+                            sCMD = "$P6@e" + iPacketCount.ToString("X2") + "01" + CAN1EXTDGV_RowNo.ToString("X2");
                         }
                         else
                         {
@@ -1317,7 +1317,7 @@ namespace UART2CAN_Utility
 
                 if (snd_data != string.Empty)
                 {
-                    if (iRemain == 1)
+                    if (iPacketCount == 1)
                     {
                         sCMD = "$P6@e0101" + CAN1EXTDGV_RowNo.ToString("X2");
                     }
