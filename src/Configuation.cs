@@ -30,7 +30,7 @@ namespace UART2CAN_Utility
         private GetStringHandler m_GetModuleInfoCmd = null;
         private GetStringHandler m_ConfigModuleCmd = null;
 
-        private delegate void SetControTextHandler(Control ctl, int type, string msg);
+        private delegate void SetControlTextHandler(Control ctl, int type, string msg);
 
         #endregion
 
@@ -507,14 +507,14 @@ namespace UART2CAN_Utility
             }
             if (procedure != 6)
             {
-                AssignConfigContol(rMsg);
+                AssignConfigControl(rMsg);
             }
         }
 
         //========================================================================================
         // 依次送出 ConfigMsg[] 做為命令字串送給模組
         //========================================================================================
-        private void AssignConfigContol(string msg)
+        private void AssignConfigControl(string msg)
         {
             // Each step checks the exact acknowledgement for its command and then starts the next
             // step. Order: COM (0), CAN (1), baud (2), Modbus (3), then by firmware. Below 102 it
@@ -959,7 +959,7 @@ namespace UART2CAN_Utility
             }
             _sCheckSum = CommonFunction.CalculateChecksum(_ConfigMsg);
             _ConfigMsg += _sCheckSum.ToString("X2");
-            AssignConfigContol(AskCOMPort(COMPort, _ConfigMsg + '\r'));
+            AssignConfigControl(AskCOMPort(COMPort, _ConfigMsg + '\r'));
         }
 
         //**********************add specific CAN ID to memory address**********************
@@ -1033,7 +1033,7 @@ namespace UART2CAN_Utility
                      {
                          _ConfigMsg = "$P5~" + j.ToString("X2");
                      }
-                     _tempstr = CalculateChechSum(_ConfigMsg + _ConfigMsgStr);
+                     _tempstr = CalculateCheckSum(_ConfigMsg + _ConfigMsgStr);
                      AskCOMPort(COMPort,_ConfigMsg + _ConfigMsgStr + _tempstr + "\r");
                      j++;   
                      _ConfigMsgStr = string.Empty;
@@ -1078,12 +1078,12 @@ namespace UART2CAN_Utility
                {
                     _ConfigMsg = "$P5*" + j.ToString("X2");
                }
-                _tempstr = CalculateChechSum(_ConfigMsg + _ConfigMsgStr);
+                _tempstr = CalculateCheckSum(_ConfigMsg + _ConfigMsgStr);
             }
             else // for clear config
             {
                 _ConfigMsg = "$P5@01" + _sCIDcount.ToString("X2");
-                _tempstr = CalculateChechSum(_ConfigMsg + _ConfigMsgStr);
+                _tempstr = CalculateCheckSum(_ConfigMsg + _ConfigMsgStr);
             }
             _ConfigMsgSendStr = _ConfigMsg + _ConfigMsgStr + _tempstr + "\r";
             return _ConfigMsgSendStr;
@@ -2996,7 +2996,7 @@ namespace UART2CAN_Utility
         /// For example, "AB" gives 65 + 66 = 131 = "83". Wrap-around of the 16-bit sum does not
         /// change the low byte.
         /// </summary>
-        private string CalculateChechSum(string _str)
+        private string CalculateCheckSum(string _str)
         {
             char[] _CharAry = _str.ToCharArray();            
             UInt16 _tempUint16 = 0;

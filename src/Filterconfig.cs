@@ -1171,7 +1171,7 @@ namespace UART2CAN_Utility
         /// digits. For example, "AB" is 0x41 + 0x42 = 0x83, which gives "83". The UInt16 sum can
         /// wrap, but the low byte stays correct.
         /// </summary>
-        private string CalculateChechSum(string _str)
+        private string CalculateCheckSum(string _str)
         {
             char[] ch = _str.ToCharArray();
             UInt16 CheckSum = 0;
@@ -1227,7 +1227,7 @@ namespace UART2CAN_Utility
                         }
                         // The checksum covers the header and the payload but not the trailing
                         // carriage return, and it is appended before that return.
-                        sChkSUM = CalculateChechSum(sCMD + snd_data);
+                        sChkSUM = CalculateCheckSum(sCMD + snd_data);
                         // Each intermediate reply is thrown away. Only the reply to the last
                         // packet decides whether the user sees success or failure.
                         rsp_str = AskCOMPort(COMPort, sCMD + snd_data + sChkSUM + "\r");
@@ -1254,7 +1254,7 @@ namespace UART2CAN_Utility
                     {
                         sCMD = "$P6*" + Cnt.ToString("X2");
                     }
-                    sChkSUM = CalculateChechSum(sCMD + snd_data);
+                    sChkSUM = CalculateCheckSum(sCMD + snd_data);
                     rsp_str = AskCOMPort(COMPort, sCMD + snd_data + sChkSUM + "\r");
                 }
                 else
@@ -1263,7 +1263,7 @@ namespace UART2CAN_Utility
                     // header carries a different number of digits from the non-empty headers.
                     sCMD = "$P6@010";
                     snd_data = string.Empty;
-                    sChkSUM = CalculateChechSum(sCMD + snd_data);
+                    sChkSUM = CalculateCheckSum(sCMD + snd_data);
                     rsp_str = AskCOMPort(COMPort, sCMD + snd_data + sChkSUM + "\r");
                 }
 
@@ -1300,7 +1300,7 @@ namespace UART2CAN_Utility
                         {
                             sCMD = "$P6~e" + Cnt.ToString("X2");
                         }
-                        sChkSUM = CalculateChechSum(sCMD + snd_data);
+                        sChkSUM = CalculateCheckSum(sCMD + snd_data);
                         rsp_str = AskCOMPort(COMPort, sCMD + snd_data + sChkSUM + "\r");
                         Cnt++;
                         snd_data = string.Empty;
@@ -1325,14 +1325,14 @@ namespace UART2CAN_Utility
                     {
                         sCMD = "$P6*e" + Cnt.ToString("X2");
                     }
-                    sChkSUM = CalculateChechSum(sCMD + snd_data);
+                    sChkSUM = CalculateCheckSum(sCMD + snd_data);
                     rsp_str = AskCOMPort(COMPort, sCMD + snd_data + sChkSUM + "\r");
                 }
                 else
                 {
                     sCMD = "$P6@e010";
                     snd_data = string.Empty;
-                    sChkSUM = CalculateChechSum(sCMD + snd_data);
+                    sChkSUM = CalculateCheckSum(sCMD + snd_data);
                     rsp_str = AskCOMPort(COMPort, sCMD + snd_data + sChkSUM + "\r");
                 }
 
