@@ -2779,39 +2779,39 @@ namespace UART2CAN_Utility
                 dtMBTCmd.Columns.Add("MemoryAddrS", typeof(string));
             }
         }
-        internal string AskCOMPort(string _str, string _cmd)
+        internal string AskCOMPort(string _portName, string _cmd)
         {
             // Each exchange opens its own port on COMPort at 115200 8N1 and closes it before
             // returning. _spPcPort is not used here. The reply is the text before the first CR,
             // with the CR left out.
-            SerialPort _spPcPort = new SerialPort(_str);
-            if (_spPcPort.IsOpen == false)
+            SerialPort _spAskPort = new SerialPort(_portName);
+            if (_spAskPort.IsOpen == false)
             {
-                _spPcPort.BaudRate = 115200;
-                _spPcPort.Parity = Parity.None;
-                _spPcPort.DataBits = 8;
-                _spPcPort.StopBits = StopBits.One;
-                _spPcPort.ReadBufferSize = 1024;
-                _spPcPort.WriteBufferSize = 1024;
+                _spAskPort.BaudRate = 115200;
+                _spAskPort.Parity = Parity.None;
+                _spAskPort.DataBits = 8;
+                _spAskPort.StopBits = StopBits.One;
+                _spAskPort.ReadBufferSize = 1024;
+                _spAskPort.WriteBufferSize = 1024;
                 try
                 {
-                    _spPcPort.Open();
-                    _spPcPort.Write(_cmd);
+                    _spAskPort.Open();
+                    _spAskPort.Write(_cmd);
                     Thread.Sleep(10);
                     string _data = string.Empty;
                     // This polls up to 500 times with a 1 ms sleep between checks. If no CR
                     // arrives, the port is closed and an empty string is returned.
                     for (int i = 0; i < 500; i++)
                     {
-                        if (_spPcPort.BytesToRead > 0)
+                        if (_spAskPort.BytesToRead > 0)
                         {
-                            int data = _spPcPort.ReadChar();
+                            int data = _spAskPort.ReadChar();
                             if ((char)data == 0xd)
                             {
-                                _spPcPort.DiscardInBuffer();
-                                _spPcPort.DiscardOutBuffer();
+                                _spAskPort.DiscardInBuffer();
+                                _spAskPort.DiscardOutBuffer();
                                 Thread.Sleep(100);
-                                _spPcPort.Close();
+                                _spAskPort.Close();
                                 return _data;
                             }
                             else
@@ -2821,38 +2821,38 @@ namespace UART2CAN_Utility
                         }
                         Thread.Sleep(1);
                     }
-                    _spPcPort.DiscardInBuffer();
-                    _spPcPort.DiscardOutBuffer();
+                    _spAskPort.DiscardInBuffer();
+                    _spAskPort.DiscardOutBuffer();
                     Thread.Sleep(100);
-                    _spPcPort.Close();
+                    _spAskPort.Close();
                 }
                 catch (Exception ex)
                 {
                     // Exceptions are only written to the console, so the caller sees the same
                     // empty string as for a timeout.
                     Console.WriteLine(ex.Message);
-                    _spPcPort.Close();
+                    _spAskPort.Close();
                 }
             }
             return string.Empty;
         }
 
         //send it back as with \0d response
-        private string AskCOMPort_F(string _str, string _cmd)
+        private string AskCOMPort_F(string _portName, string _cmd)
         {
-            SerialPort _spPcPort = new SerialPort(_str);
-            if (_spPcPort.IsOpen == false)
+            SerialPort _spAskPort = new SerialPort(_portName);
+            if (_spAskPort.IsOpen == false)
             {
-                _spPcPort.BaudRate = 115200;
-                _spPcPort.Parity = Parity.None;
-                _spPcPort.DataBits = 8;
-                _spPcPort.StopBits = StopBits.One;
-                _spPcPort.ReadBufferSize = 1024;
-                _spPcPort.WriteBufferSize = 1024;
+                _spAskPort.BaudRate = 115200;
+                _spAskPort.Parity = Parity.None;
+                _spAskPort.DataBits = 8;
+                _spAskPort.StopBits = StopBits.One;
+                _spAskPort.ReadBufferSize = 1024;
+                _spAskPort.WriteBufferSize = 1024;
                 try
                 {
-                    _spPcPort.Open();
-                    _spPcPort.Write(_cmd);
+                    _spAskPort.Open();
+                    _spAskPort.Write(_cmd);
                     Thread.Sleep(10);
                     string _data = string.Empty;
                     // This reads for a fixed 200 polls and keeps every character, CRs included,
@@ -2860,56 +2860,56 @@ namespace UART2CAN_Utility
                     // back in one string for FillCANFilter to split.
                     for (int i = 0; i < 200; i++)
                     {
-                        while (_spPcPort.BytesToRead > 0)
+                        while (_spAskPort.BytesToRead > 0)
                         {
-                            int data = _spPcPort.ReadChar();
+                            int data = _spAskPort.ReadChar();
                             _data += Convert.ToString((char)data);                            
                         }
                         Thread.Sleep(1);
                     }
-                    _spPcPort.DiscardInBuffer();
-                    _spPcPort.DiscardOutBuffer();
+                    _spAskPort.DiscardInBuffer();
+                    _spAskPort.DiscardOutBuffer();
                     Thread.Sleep(100);
-                    _spPcPort.Close();
+                    _spAskPort.Close();
                     return _data;
                 }
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message);
-                    _spPcPort.Close();
+                    _spAskPort.Close();
                 }
             }
             return string.Empty;
         }
 
-        private string[] AskCOMPortReturnArray(string _str, string _cmd, out int _CmdCnt)
+        private string[] AskCOMPortReturnArray(string _portName, string _cmd, out int _CmdCnt)
         {
-            SerialPort _spPcPort = new SerialPort(_str);
+            SerialPort _spAskPort = new SerialPort(_portName);
             
             // Holds up to 30 reply records. Entries past _CmdCnt stay null.
             string[] _rString = new string[30];
             int _tempCmdCnt = 0;
             _CmdCnt = 0;
 
-            if (_spPcPort.IsOpen == false)
+            if (_spAskPort.IsOpen == false)
             {
-                _spPcPort.BaudRate = 115200;
-                _spPcPort.Parity = Parity.None;
-                _spPcPort.DataBits = 8;
-                _spPcPort.StopBits = StopBits.One;
-                _spPcPort.ReadBufferSize = 1024;
-                _spPcPort.WriteBufferSize = 1024;
+                _spAskPort.BaudRate = 115200;
+                _spAskPort.Parity = Parity.None;
+                _spAskPort.DataBits = 8;
+                _spAskPort.StopBits = StopBits.One;
+                _spAskPort.ReadBufferSize = 1024;
+                _spAskPort.WriteBufferSize = 1024;
                 try
                 {
-                    _spPcPort.Open();
-                    _spPcPort.Write(_cmd);
+                    _spAskPort.Open();
+                    _spAskPort.Write(_cmd);
                     Thread.Sleep(10);
                     string _data = string.Empty;
                     for (int i = 0; i < 500; i++)
                     {
-                        if (_spPcPort.BytesToRead > 0)
+                        if (_spAskPort.BytesToRead > 0)
                         {
-                            int data = _spPcPort.ReadChar();
+                            int data = _spAskPort.ReadChar();
                             if ((char)data == 0xd)
                             {
                                 _rString[_tempCmdCnt] = _data;
@@ -2919,10 +2919,10 @@ namespace UART2CAN_Utility
                                     // once, with only that record stored.
                                     if (_data.Substring(3, 2) == "FF")
                                     {
-                                        _spPcPort.DiscardInBuffer();
-                                        _spPcPort.DiscardOutBuffer();
+                                        _spAskPort.DiscardInBuffer();
+                                        _spAskPort.DiscardOutBuffer();
                                         Thread.Sleep(100);
-                                        _spPcPort.Close();
+                                        _spAskPort.Close();
                                         return _rString;
                                     }
                                     // The packet count from the '@' header becomes _CmdCnt.
@@ -2931,19 +2931,19 @@ namespace UART2CAN_Utility
                                     _CmdCnt = Convert.ToInt16(_data.Substring(1, 2), 16);
                                     if (_CmdCnt == 1)
                                     {
-                                        _spPcPort.DiscardInBuffer();
-                                        _spPcPort.DiscardOutBuffer();
+                                        _spAskPort.DiscardInBuffer();
+                                        _spAskPort.DiscardOutBuffer();
                                         Thread.Sleep(100);
-                                        _spPcPort.Close();
+                                        _spAskPort.Close();
                                         return _rString;
                                     }
                                 }
                                 else if (_data.Contains("*"))
                                 {
-                                    _spPcPort.DiscardInBuffer();
-                                    _spPcPort.DiscardOutBuffer();
+                                    _spAskPort.DiscardInBuffer();
+                                    _spAskPort.DiscardOutBuffer();
                                     Thread.Sleep(100);
-                                    _spPcPort.Close();
+                                    _spAskPort.Close();
                                     return _rString;
                                 }
                                 _tempCmdCnt++;
@@ -2960,15 +2960,15 @@ namespace UART2CAN_Utility
                         }
                         Thread.Sleep(1);
                     }
-                    _spPcPort.DiscardInBuffer();
-                    _spPcPort.DiscardOutBuffer();
+                    _spAskPort.DiscardInBuffer();
+                    _spAskPort.DiscardOutBuffer();
                     Thread.Sleep(100);
-                    _spPcPort.Close();
+                    _spAskPort.Close();
                 }
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message);
-                    _spPcPort.Close();
+                    _spAskPort.Close();
                 }
             }
             return _rString;

@@ -988,30 +988,30 @@ namespace UART2CAN_Utility
         /// <summary>
         /// Ask COM port send set instruction.
         /// </summary>
-        /// <param name="_str">com port number</param>
+        /// <param name="_portName">com port number</param>
         /// <param name="_cmd">Set command</param>
         /// <returns></returns>
-        private string AskCOMPort(string _str, string _cmd)
+        private string AskCOMPort(string _portName, string _cmd)
         {
-            SerialPort COMPort = new SerialPort(_str);
+            SerialPort AskPort = new SerialPort(_portName);
 
 
-            if (COMPort.IsOpen == false)
+            if (AskPort.IsOpen == false)
             {
-                COMPort.BaudRate = 115200;
-                COMPort.Parity = Parity.None;
-                COMPort.DataBits = 8;
-                COMPort.StopBits = StopBits.One;
-                COMPort.ReadBufferSize = 1024;
-                COMPort.WriteBufferSize = 1024;
+                AskPort.BaudRate = 115200;
+                AskPort.Parity = Parity.None;
+                AskPort.DataBits = 8;
+                AskPort.StopBits = StopBits.One;
+                AskPort.ReadBufferSize = 1024;
+                AskPort.WriteBufferSize = 1024;
 
 
                 string message = string.Empty;
                 //1. Open COM port.
                 try
                 {
-                    COMPort.Open();
-                    COMPort.Write(_cmd);
+                    AskPort.Open();
+                    AskPort.Write(_cmd);
                     // Waits briefly after writing so the module can start replying before polling
                     // begins.
                     Thread.Sleep(10);
@@ -1020,20 +1020,20 @@ namespace UART2CAN_Utility
                     for (int i = 0; i < 500; i++)
                     {
                         //1.1 Get all data from Serial Port.
-                        if (COMPort.BytesToRead > 0)
+                        if (AskPort.BytesToRead > 0)
                         {
-                            int nRead = COMPort.ReadChar();
+                            int nRead = AskPort.ReadChar();
                             // A carriage return ends the reply. A line feed, if one arrives, would
                             // become part of the next read, but the input buffer is discarded
                             // right after this.
                             if (nRead == 0x0D)//(13=CR, 10=LF)
                             {
-                                COMPort.DiscardInBuffer();
-                                COMPort.DiscardOutBuffer();
+                                AskPort.DiscardInBuffer();
+                                AskPort.DiscardOutBuffer();
                                 // The pause before Close lets buffered output drain before the
                                 // port handle is released.
                                 Thread.Sleep(100);
-                                COMPort.Close();
+                                AskPort.Close();
                                 return message;
                             }
                             else
@@ -1044,10 +1044,10 @@ namespace UART2CAN_Utility
                         Thread.Sleep(1);
                     }
                     //Close port.
-                    COMPort.DiscardInBuffer();
-                    COMPort.DiscardOutBuffer();
+                    AskPort.DiscardInBuffer();
+                    AskPort.DiscardOutBuffer();
                     Thread.Sleep(100);
-                    COMPort.Close();
+                    AskPort.Close();
                 }
                 //Error proc in port process.
                 catch (Exception ex)
@@ -1055,7 +1055,7 @@ namespace UART2CAN_Utility
                     // Errors are only written to the console, so the caller sees an empty reply
                     // and cannot tell a missing device from a rejected command.
                     Console.WriteLine(ex.Message);
-                    COMPort.Close();
+                    AskPort.Close();
                 }
             }
             return string.Empty;
@@ -1064,39 +1064,39 @@ namespace UART2CAN_Utility
         /// <summary>
         /// Ask COM port send set instruction.
         /// </summary>
-        /// <param name="_str">com port number</param>
+        /// <param name="_portName">com port number</param>
         /// <param name="_cmd">Set command</param>
         /// <param name="_CmdCnt"> out:rsp cnt</param>
         /// <returns></returns>
-        private string[] AskCOMPortReturnArray(string _str, string _cmd, out int _CmdCnt)
+        private string[] AskCOMPortReturnArray(string _portName, string _cmd, out int _CmdCnt)
         {
-            SerialPort COMPort = new SerialPort(_str);
+            SerialPort AskPort = new SerialPort(_portName);
             string[] message = new string[70];
             int Cnt = 0;
             _CmdCnt = 0;
 
-            if (COMPort.IsOpen == false)
+            if (AskPort.IsOpen == false)
             {
-                COMPort.BaudRate = 115200;
-                COMPort.Parity = Parity.None;
-                COMPort.DataBits = 8;
-                COMPort.StopBits = StopBits.One;
-                COMPort.ReadBufferSize = 1024;
-                COMPort.WriteBufferSize = 1024;
+                AskPort.BaudRate = 115200;
+                AskPort.Parity = Parity.None;
+                AskPort.DataBits = 8;
+                AskPort.StopBits = StopBits.One;
+                AskPort.ReadBufferSize = 1024;
+                AskPort.WriteBufferSize = 1024;
 
                 string temp = string.Empty;
                 //1. Open COM port.
                 try
                 {
-                    COMPort.Open();
-                    COMPort.Write(_cmd);
+                    AskPort.Open();
+                    AskPort.Write(_cmd);
                     Thread.Sleep(10);
                     for (int i = 0; i < 500; i++)
                     {
                         //1.1 Get all data from Serial Port.
-                        if (COMPort.BytesToRead > 0)
+                        if (AskPort.BytesToRead > 0)
                         {
-                            int nRead = COMPort.ReadChar();
+                            int nRead = AskPort.ReadChar();
                             if (nRead == 0x0D)//(13=CR, 10=LF)
                             {
                                 message[Cnt] = temp;
@@ -1107,10 +1107,10 @@ namespace UART2CAN_Utility
                                 {
                                     if (temp.Substring(3, 2) == "FF")
                                     {
-                                        COMPort.DiscardInBuffer();
-                                        COMPort.DiscardOutBuffer();
+                                        AskPort.DiscardInBuffer();
+                                        AskPort.DiscardOutBuffer();
                                         Thread.Sleep(100);
-                                        COMPort.Close();
+                                        AskPort.Close();
                                         return message;
                                     }
                                     else
@@ -1121,20 +1121,20 @@ namespace UART2CAN_Utility
                                         _CmdCnt = Convert.ToInt16(temp.Substring(1, 2), 16);
                                         if (_CmdCnt == 1)
                                         {
-                                            COMPort.DiscardInBuffer();
-                                            COMPort.DiscardOutBuffer();
+                                            AskPort.DiscardInBuffer();
+                                            AskPort.DiscardOutBuffer();
                                             Thread.Sleep(100);
-                                            COMPort.Close();
+                                            AskPort.Close();
                                             return message;
                                         }
                                     }
                                 }
                                 else if (temp.Contains("*"))
                                 {
-                                    COMPort.DiscardInBuffer();
-                                    COMPort.DiscardOutBuffer();
+                                    AskPort.DiscardInBuffer();
+                                    AskPort.DiscardOutBuffer();
                                     Thread.Sleep(100);
-                                    COMPort.Close();
+                                    AskPort.Close();
                                     return message;
                                 }
                                 // Resetting the poll counter after each complete line gives every
@@ -1151,16 +1151,16 @@ namespace UART2CAN_Utility
                         Thread.Sleep(1);
                     }
                     //Close port.
-                    COMPort.DiscardInBuffer();
-                    COMPort.DiscardOutBuffer();
+                    AskPort.DiscardInBuffer();
+                    AskPort.DiscardOutBuffer();
                     Thread.Sleep(100);
-                    COMPort.Close();
+                    AskPort.Close();
                 }
                 //Error proc in port process.
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message);
-                    COMPort.Close();
+                    AskPort.Close();
                 }
             }
             return message;
