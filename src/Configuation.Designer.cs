@@ -1081,7 +1081,7 @@ namespace UART2CAN_Utility
             this.readFilterToolStripMenuItem.Name = "readFilterToolStripMenuItem";
             this.readFilterToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
             this.readFilterToolStripMenuItem.Text = "Read filter...";
-            this.readFilterToolStripMenuItem.Click += new System.EventHandler(this.saveCANFilterFromModuleToolStripMenuItem_Click);
+            this.readFilterToolStripMenuItem.Click += new System.EventHandler(this.readCANFilterToolStripMenuItem_Click);
             // 
             // writeFilterToolStripMenuItem
             // 

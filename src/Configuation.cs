@@ -2701,23 +2701,6 @@ namespace UART2CAN_Utility
             ConfigModule(6);
         }
 
-        private void saveCANFilterFromModuleToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            SaveFileDialog _SaveFileDialog = new SaveFileDialog();
-            _SaveFileDialog.Filter = "FLT Files (*.flt)|*.flt";
-            _SaveFileDialog.FilterIndex = 1;
-            if (_SaveFileDialog.ShowDialog() == DialogResult.OK)
-            {
-                DisableAllControls();            
-                FileStream fstream = File.Open(_SaveFileDialog.FileName, FileMode.Create, FileAccess.Write, FileShare.Write);
-                bw = new BinaryWriter(fstream);
-                _SerialRecState = 1;
-                _TimeCounter = 0;
-                timer1.Enabled = true;
-                GetModuleInfoCmd(6);
-            }
-        }
-
         private void _MBMasterConfig_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Settings and tables edited in the Modbus Master window are copied back when it
